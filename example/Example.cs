@@ -8,8 +8,9 @@ try
 {
     using var resposta = File.OpenRead(args[0]);
     var ssl = (HowMySsl)new DataContractJsonSerializer(typeof(HowMySsl)).ReadObject(resposta);
-    Console.WriteLine("tls_version: " + ssl.tls_version);
-    LogHelper.Logar("tls_version: " + ssl.tls_version);
+    var linha = "tls_version: " + ssl.tls_version;
+    Console.WriteLine(linha);
+    LogHelper.Logar(linha);
 }
 catch (Exception ex)
 {
